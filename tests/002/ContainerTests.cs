@@ -18,7 +18,7 @@ namespace UnityConfiguration.Tests {
     }
 
     /// <summary>
-    /// Jobs of part 002: the container items and the Container root.
+    /// The container items and the Container root, which only part 002 has.
     /// </summary>
     public class ContainerTests {
         private static readonly UnityTypeResolver Resolver = new UnityTypeResolver(new[] {

@@ -35,9 +35,9 @@ namespace UnityConfiguration.Tests
     }
 
     /// <summary>
-    /// Jobs both parts have: compiled against each part.
+    /// Registration, values and type aliases, which both parts have: compiled against each part.
     /// </summary>
-    public class JobTests
+    public class RegistrationTests
     {
         private static readonly UnityTypeResolver Resolver = new UnityTypeResolver(new List<TypeAlias>
         {
